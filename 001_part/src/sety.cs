@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class sety : MonoBehaviour
+{
+    public Rigidbody rb;
+    public virtual void Start() {}
+    public virtual void Update() {
+        var lk1 = transform.position;
+        lk1.y = 0;
+        RaycastHit bu1;
+        var ray = new Ray(transform.position, -Vector3.up);
+        // Pushes up every frame while the ground below is within one unit, so the lift depends on
+        // frame rate.
+        if (Physics.Raycast(ray, out bu1)) if (bu1.distance <= 1) rb.AddForce(180 * Vector3.up);
+    }
+    /// <summary>
+    /// rb is only filled here; Unity does not call Main itself.
+    /// </summary>
+    public virtual void Main() => rb = GetComponent<Rigidbody>();
+}
