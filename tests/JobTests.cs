@@ -246,8 +246,15 @@ public class JobTests
 		Assert.Equal(panel, ShownPanels());
 		Assert.Equal(refusal, scene.levelText.text);
 		Assert.Equal(0, scene.bio.levnum);
-		scene.bio.tota = tooFew + 2;
+		scene.bio.tota = tooFew + 1;
 		scene.Click(scene.Find(icon));
 		Assert.Equal(level, scene.bio.levnum);
+	}
+
+	[Fact]
+	public void CactusSpawnsEveryVariant()
+	{
+		string pieces = string.Join(" ", Enumerable.Range(0, 25).Select(_ => Smash("cactus", out GameObject _)));
+		Assert.All(new[] { "Meea", "Meeb", "Meec", "Meed" }, piece => Assert.Contains(piece, pieces));
 	}
 }

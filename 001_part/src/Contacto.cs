@@ -247,7 +247,7 @@ public class contacto : MonoBehaviour
 				{
 					// Debris is picked at random from the Mee variants. Mee keeps the last choice,
 					// and the "cactuse" block later reuses it.
-					int r = UnityEngine.Random.Range(1, 4);
+					int r = UnityEngine.Random.Range(1, 5);
 					if (r == 1)Mee = Meea;
 					if (r == 2)Mee = Meeb;
 					if (r == 3)Mee = Meec;

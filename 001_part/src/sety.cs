@@ -15,7 +15,7 @@ public class sety : MonoBehaviour
         if (Physics.Raycast(ray, out bu1)) if (bu1.distance <= 1) rb.AddForce(180 * Vector3.up);
     }
     /// <summary>
-    /// rb is only filled here; Unity does not call Main itself.
+    /// rb is filled here; Unity runs Main, the script's code outside functions, when the object loads.
     /// </summary>
     public virtual void Main() => rb = GetComponent<Rigidbody>();
 }

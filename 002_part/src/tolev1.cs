@@ -47,9 +47,7 @@ public class tolev1 : MonoBehaviour {
 
 			if (name == "levv2") {
 				lt.SetActive(true);
-				// Strictly greater: at exactly 1000 the level is not chosen and levnum keeps its
-				// previous value.
-				if(cheo.GetComponent<bio>().tota > 1000){
+				if(cheo.GetComponent<bio>().tota >= 1000){
 					cheo.GetComponent<bio>().levnum = 2;
 				}else{
 					text.text = "" + cheo.GetComponent<bio>().tota + " earned, need 1000+ hits";
@@ -58,7 +56,7 @@ public class tolev1 : MonoBehaviour {
 
 			if (name == "levv3") {
 				lth.SetActive(true);
-				if(cheo.GetComponent<bio>().tota > 3000){
+				if(cheo.GetComponent<bio>().tota >= 3000){
 					cheo.GetComponent<bio>().levnum = 3;
 				}else{
 					text.text = "" + cheo.GetComponent<bio>().tota + "  earned, need 3000+ hits";
