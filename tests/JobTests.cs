@@ -117,14 +117,13 @@ public class JobTests
 	[Fact]
 	public void CheckpointsCountOnlyInOrder()
 	{
-		scene.contacto.nump = 1;
+		scene.contacto.nump = 5;
 		Smash("point", out GameObject point);
+		Assert.Equal("Hits - 0", scene.contacto.gh.text);
+		scene.contacto.nump = 1;
+		Smash("point", out _);
 		Assert.Equal("checkpoint1", scene.contacto.gh.text);
 		Assert.Contains(point, Engine.objects);
-		Smash("point", out _);
-		Assert.Equal("lost checkpoint", scene.contacto.gh.text);
-		scene.contacto.nump = 5;
-		scene.contacto.tecn = 0;
 		Smash("point", out _);
 		Assert.Equal("lost checkpoint", scene.contacto.gh.text);
 	}

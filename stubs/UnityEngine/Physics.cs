@@ -75,7 +75,7 @@ namespace UnityEngine
 
 		public void AddForce(Vector3 force)
 		{
-			this.force = this.force + force;
+			this.force += force;
 		}
 	}
 
