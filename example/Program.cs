@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 const double frame = 0.02;
 CultureInfo invariant = CultureInfo.InvariantCulture;
