@@ -1,5 +1,6 @@
 // The scene that Unity would load, built in code and wired as its inspector would wire it. Prefabs,
 // sprites and clips are blank placeholders named after their fields; no art is in the repo.
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,7 +13,7 @@ public class GameScene
 
 	public readonly Rigidbody rigidbody;
 
-	public readonly GameObject[] emitters, panels;
+	readonly GameObject[] emitters, panels;
 
 	public readonly Image sound, toggle;
 
@@ -97,22 +98,25 @@ public class GameScene
 	}
 
 	/// <summary>
-	/// A new object with that tag and a Collider, where the car stands.
+	/// The car drives into a new object with that tag and a Collider, placed where the car stands;
+	/// returns that object.
 	/// </summary>
-	public GameObject Place(string tag)
+	public GameObject Hit(string tag)
 	{
 		GameObject target = new GameObject(tag) { tag = tag };
 		target.transform.position = car.transform.position;
-		target.AddComponent<Collider>();
+		Engine.Send(car, "OnTriggerEnter", target.AddComponent<Collider>());
 		return target;
 	}
 
-	/// <summary>
-	/// The car drives into the object.
-	/// </summary>
-	public void Hit(GameObject target)
+	public IEnumerable<GameObject> Emitting()
 	{
-		Engine.Send(car, "OnTriggerEnter", target.GetComponent<Collider>());
+		return emitters.Where(e => e.GetComponent<EllipsoidParticleEmitter>().emit);
+	}
+
+	public IEnumerable<GameObject> ShownPanels()
+	{
+		return panels.Where(p => p.activeSelf);
 	}
 
 	/// <summary>

@@ -36,8 +36,7 @@ string Run(string[] words)
 	switch (words[0])
 	{
 		case "hit" when words.Length == 2:
-			before.Add(target = scene.Place(words[1]));
-			scene.Hit(target);
+			before.Add(scene.Hit(words[1]));
 			break;
 		case "click" when target != null && words.Length == 2:
 			scene.Click(target);
@@ -76,18 +75,19 @@ void Show()
 	{
 		["hits"] = scene.contacto.gh.text,
 		["time"] = scene.contacto.th.text,
-		["emitting"] = Names(scene.emitters.Where(e => e.GetComponent<EllipsoidParticleEmitter>().emit)),
+		["emitting"] = Names(scene.Emitting()),
 		["sound button"] = scene.sound.sprite.name,
 		["toggle"] = scene.toggle.sprite.name,
 		["dslw"] = scene.Find("dslw").activeSelf ? "shown" : "hidden",
 		["level text"] = scene.levelText.text,
 		["levnum"] = scene.bio.levnum.ToString(),
-		["panels"] = Names(scene.panels.Where(p => p.activeSelf)),
+		["panels"] = Names(scene.ShownPanels()),
 		["lift force"] = scene.rigidbody.force.y.ToString(invariant),
 	};
 	foreach (var pair in now) if (!shown.TryGetValue(pair.Key, out string old) || old != pair.Value) Console.WriteLine(pair.Key + ": " + pair.Value);
-	if (Engine.objects.Except(before).Any()) Console.WriteLine("spawned: " + Names(Engine.objects.Except(before)));
-	if (before.Except(Engine.objects).Any()) Console.WriteLine("gone: " + Names(before.Except(Engine.objects)));
+	List<GameObject> spawned = Engine.objects.Except(before).ToList(), gone = before.Except(Engine.objects).ToList();
+	if (spawned.Count > 0) Console.WriteLine("spawned: " + Names(spawned));
+	if (gone.Count > 0) Console.WriteLine("gone: " + Names(gone));
 	shown = now;
 }
 

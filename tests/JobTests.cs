@@ -26,9 +26,8 @@ public class JobTests
 	string Smash(string tag, out GameObject target)
 	{
 		List<GameObject> before = Engine.objects.ToList();
-		target = scene.Place(tag);
+		target = scene.Hit(tag);
 		before.Add(target);
-		scene.Hit(target);
 		return string.Join(" ", Engine.objects.Except(before).Select(o => o.name.Replace("(Clone)", "")));
 	}
 
@@ -41,7 +40,7 @@ public class JobTests
 
 	string Emitting()
 	{
-		return string.Join(" ", scene.emitters.Where(e => e.GetComponent<EllipsoidParticleEmitter>().emit).Select(e => e.name));
+		return string.Join(" ", scene.Emitting().Select(e => e.name));
 	}
 
 	[Theory]
@@ -208,7 +207,7 @@ public class JobTests
 
 	string ShownPanels()
 	{
-		return string.Join(" ", scene.panels.Where(p => p.activeSelf).Select(p => p.name));
+		return string.Join(" ", scene.ShownPanels().Select(p => p.name));
 	}
 
 	[Fact]
