@@ -165,6 +165,7 @@ public class contacto : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
+		Main();
 		naba = 0;
 		hinge.emit = false;
 		startTime = Time.time;
@@ -559,7 +560,7 @@ public class contacto : MonoBehaviour
 
 	/// <summary>
 	/// Resets the hit and checkpoint counters and selects zelp as the current emitter. It does not
-	/// update the hit text.
+	/// update the hit text. Unity does not call Main itself, so Start calls it.
 	/// </summary>
 	public virtual void Main()
 	{

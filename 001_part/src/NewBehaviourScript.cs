@@ -11,7 +11,7 @@ public class NewBehaviourScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Unity runs Main, the script's code outside functions, when the object loads.
+	/// Unity never calls Main by itself; nothing here invokes it.
 	/// </summary>
 	public virtual  void Main () {
 	}

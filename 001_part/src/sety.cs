@@ -4,7 +4,7 @@ using UnityEngine;
 public class sety : MonoBehaviour
 {
     public Rigidbody rb;
-    public virtual void Start() {}
+    public virtual void Start() => Main();
     public virtual void Update() {
         var lk1 = transform.position;
         lk1.y = 0;
@@ -15,7 +15,7 @@ public class sety : MonoBehaviour
         if (Physics.Raycast(ray, out bu1)) if (bu1.distance <= 1) rb.AddForce(180 * Vector3.up);
     }
     /// <summary>
-    /// rb is filled here; Unity runs Main, the script's code outside functions, when the object loads.
+    /// rb is filled here; Unity does not call Main itself, so Start calls it.
     /// </summary>
     public virtual void Main() => rb = GetComponent<Rigidbody>();
 }

@@ -154,12 +154,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Loads the built scene: every script gets its Main (UnityScript's code outside functions),
-		/// then its Start, before any Update.
+		/// Loads the built scene: every script gets its Start, before any Update. As in Unity, no
+		/// script's Main is called.
 		/// </summary>
 		public static void Load()
 		{
-			foreach (GameObject o in objects.ToList()) Send(o, "Main");
 			foreach (GameObject o in objects.ToList()) Send(o, "Start");
 		}
 
