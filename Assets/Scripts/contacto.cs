@@ -188,13 +188,13 @@ public class contacto : MonoBehaviour
 				naba = 0;
 				// hinge is left pointing at gray after this, so the next hit must set hinge again
 				// before setting naba, as every spark branch does.
-				hinge = (EllipsoidParticleEmitter)iskra.GetComponent("EllipsoidParticleEmitter");
+				hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 				hinge.emit = false;
-				hinge = (EllipsoidParticleEmitter)sparcs.GetComponent("EllipsoidParticleEmitter");
+				hinge = sparcs.GetComponent<EllipsoidParticleEmitter>();
 				hinge.emit = false;
-				hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+				hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 				hinge.emit = false;
-				hinge = (EllipsoidParticleEmitter)gray.GetComponent("EllipsoidParticleEmitter");
+				hinge = gray.GetComponent<EllipsoidParticleEmitter>();
 				hinge.emit = false;
 			}
 		}
@@ -261,7 +261,7 @@ public class contacto : MonoBehaviour
 			naba = 1;
 			// Only the emitter is chosen here; Update turns it on on the next frame because naba
 			// was set to 1.
-			hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(bika);
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -274,7 +274,7 @@ public class contacto : MonoBehaviour
 			Vector3 pos = new Vector3(other.transform.position.x + 10, other.transform.position.y + 10, other.transform.position.z);
 			GameObject.Instantiate(Mee, pos, Quaternion.identity);
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(caca);
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -295,7 +295,7 @@ public class contacto : MonoBehaviour
 			rot = new Vector3(0, dag, dag);
 			GameObject.Instantiate(Derevab, pos, Quaternion.Euler(rot));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)sparcs.GetComponent("EllipsoidParticleEmitter");
+			hinge = sparcs.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
 			s = UnityEngine.Random.Range(1f, 20f);
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(woodcrsh);
@@ -340,7 +340,7 @@ public class contacto : MonoBehaviour
 			anss = UnityEngine.Random.Range(1f, 360f);
 			GameObject.Instantiate(drovarb, pos, Quaternion.Euler(new Vector3(anss, 0, anss)));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)
 			{
 				float s1 = UnityEngine.Random.Range(1f, 20f);
@@ -369,7 +369,7 @@ public class contacto : MonoBehaviour
 			nu = UnityEngine.Random.Range(1f, 360f);
 			GameObject.Instantiate(oskolokc, pos, Quaternion.Euler(new Vector3(nu, 0, nu)));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)iskra.GetComponent("EllipsoidParticleEmitter");
+			hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)
 			{
 				Audio.PlayOneShot(kamen);
@@ -395,7 +395,7 @@ public class contacto : MonoBehaviour
 			float nu = UnityEngine.Random.Range(1f, 360f);
 			GameObject.Instantiate(fragmentc, pos, Quaternion.Euler(new Vector3(nu, 0, nu)));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)gray.GetComponent("EllipsoidParticleEmitter");
+			hinge = gray.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(tgp);
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -408,7 +408,7 @@ public class contacto : MonoBehaviour
 			piz++;
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(impact);
 			GameObject.Destroy(other.gameObject);
-			Debug.Log((gameObject.name + " Trigger")as object);
+			Debug.Log(gameObject.name + " Trigger");
 			gh.text = string.Empty +piz;
 		}
 		if (other.gameObject.tag == "rklm")
@@ -457,7 +457,7 @@ public class contacto : MonoBehaviour
 			rot = new Vector3(240, fan, 0);
 			GameObject.Instantiate(Derevabz, pos, Quaternion.Euler(rot));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
 			float s2 = UnityEngine.Random.Range(1f, 20f);
 			GameObject.Destroy(other.gameObject);
@@ -485,7 +485,7 @@ public class contacto : MonoBehaviour
 			rot = new Vector3(240, fans, 0);
 			GameObject.Instantiate(Derevabza, pos, Quaternion.Euler(rot));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)gray.GetComponent("EllipsoidParticleEmitter");
+			hinge = gray.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
 			float s3 = UnityEngine.Random.Range(1f, 20f);
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(suhh);
@@ -500,7 +500,7 @@ public class contacto : MonoBehaviour
 			Vector3 rot = new Vector3(fansa, fansa, 0);
 			GameObject.Instantiate(bigax, pos, Quaternion.Euler(rot));
 			naba = 1;
-			hinge = (EllipsoidParticleEmitter)iskra.GetComponent("EllipsoidParticleEmitter");
+			hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(bika);
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -520,7 +520,7 @@ public class contacto : MonoBehaviour
 			{
 				Audio.PlayOneShot(steklo);
 				naba = 1;
-				hinge = (EllipsoidParticleEmitter)iskra.GetComponent("EllipsoidParticleEmitter");
+				hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			}
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -537,7 +537,7 @@ public class contacto : MonoBehaviour
 			{
 				Audio.PlayOneShot(kuri);
 				naba = 1;
-				hinge = (EllipsoidParticleEmitter)iskra.GetComponent("EllipsoidParticleEmitter");
+				hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			}
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -566,6 +566,6 @@ public class contacto : MonoBehaviour
 	{
 		tecn = 0;
 		tth = 0;
-		hinge = (EllipsoidParticleEmitter)zelp.GetComponent("EllipsoidParticleEmitter");
+		hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 	}
 }

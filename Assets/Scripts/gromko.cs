@@ -19,7 +19,7 @@ public class gromko : MonoBehaviour
     }
     public virtual void Start() {
         // Also matches an Image on this object itself before searching children.
-        batteryGui = (Image) gameObject.GetComponentInChildren(typeof (Image));
+        batteryGui = gameObject.GetComponentInChildren<Image>();
         charge = 0;
     }
     public virtual void OnMouseUp() {

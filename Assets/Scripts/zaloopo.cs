@@ -16,7 +16,7 @@ public class zaloopo : MonoBehaviour
     }
     public virtual void Start() {
         // Also matches an Image on this object itself before searching children.
-        batteryGuiz = (Image) gameObject.GetComponentInChildren(typeof (Image));
+        batteryGuiz = gameObject.GetComponentInChildren<Image>();
         chargez = 0;
     }
     public virtual void OnMouseUp() {

@@ -74,9 +74,9 @@ namespace UnityEngine
 		/// <summary>
 		/// The object itself first, then its children.
 		/// </summary>
-		public Component GetComponentInChildren(Type type)
+		public T GetComponentInChildren<T>() where T : Component
 		{
-			return components.FirstOrDefault(type.IsInstanceOfType) ?? Engine.objects.Where(o => o.transform.parent == transform).Select(o => o.GetComponentInChildren(type)).FirstOrDefault(c => c != null);
+			return components.OfType<T>().FirstOrDefault() ?? Engine.objects.Where(o => o.transform.parent == transform).Select(o => o.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
 		}
 
 		public static GameObject FindGameObjectWithTag(string tag)
