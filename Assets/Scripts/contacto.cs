@@ -459,7 +459,6 @@ public class contacto : MonoBehaviour
 			naba = 1;
 			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
-			float s2 = UnityEngine.Random.Range(1f, 20f);
 			GameObject.Destroy(other.gameObject);
 			tth++;
 			gh.text = "Hits - " + tth;
@@ -487,7 +486,6 @@ public class contacto : MonoBehaviour
 			naba = 1;
 			hinge = gray.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
-			float s3 = UnityEngine.Random.Range(1f, 20f);
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(suhh);
 			GameObject.Destroy(other.gameObject);
 			tth++;
@@ -508,7 +506,6 @@ public class contacto : MonoBehaviour
 		}
 		if (other.gameObject.tag == "stklo")
 		{
-			float fansas = UnityEngine.Random.Range(1f, 180f);
 			Vector3 pos = new Vector3(other.transform.position.x + 2, other.transform.position.y, other.transform.position.z);
 			Vector3 rot = new Vector3(0, 0, 0);
 			GameObject.Instantiate(sklo, pos, Quaternion.Euler(rot));

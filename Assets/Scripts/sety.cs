@@ -6,8 +6,6 @@ public class sety : MonoBehaviour
     public Rigidbody rb;
     public virtual void Start() => Main();
     public virtual void Update() {
-        var lk1 = transform.position;
-        lk1.y = 0;
         RaycastHit bu1;
         var ray = new Ray(transform.position, -Vector3.up);
         // Pushes up every frame while the ground below is within one unit, so the lift depends on

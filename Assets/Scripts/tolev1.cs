@@ -30,7 +30,6 @@ public class tolev1 : MonoBehaviour {
 			ade = 0;
 			cheo.GetComponent<bio>().tiko = transform;
 			text.fontSize = 25;
-			string[] mo = (cheo.GetComponent<bio>().ts).Split(char.Parse("-"));
 
 			// Hide all three panels first so only the clicked level's panel stays visible.
 			lo.SetActive(false);
