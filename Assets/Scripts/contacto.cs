@@ -384,7 +384,7 @@ public class contacto : MonoBehaviour
 			float gra = UnityEngine.Random.Range(1f, 360f);
 			Vector3 pos = new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z);
 			// The first fragment keeps the default rotation. The others are tilted at random.
-			GameObject.Instantiate(fragment, pos, Quaternion.Euler(new Vector3(0, 0, 0)));
+			GameObject.Instantiate(fragment, pos, Quaternion.identity);
 			pos = new Vector3(other.transform.position.x, other.transform.position.y + 2, other.transform.position.z);
 			gra = UnityEngine.Random.Range(1f, 360f);
 			GameObject.Instantiate(fragmenta, pos, Quaternion.Euler(new Vector3(gra, 0, gra)));
@@ -507,7 +507,7 @@ public class contacto : MonoBehaviour
 		if (other.gameObject.tag == "stklo")
 		{
 			Vector3 pos = new Vector3(other.transform.position.x + 2, other.transform.position.y, other.transform.position.z);
-			Vector3 rot = new Vector3(0, 0, 0);
+			Vector3 rot = Vector3.zero;
 			GameObject.Instantiate(sklo, pos, Quaternion.Euler(rot));
 			GameObject.Instantiate(skloa, new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z), Quaternion.Euler(rot));
 			GameObject.Instantiate(sklob, new Vector3(other.transform.position.x, other.transform.position.y + 1, other.transform.position.z), Quaternion.Euler(rot));

@@ -6,11 +6,11 @@ public class sety : MonoBehaviour
     public Rigidbody rb;
     public virtual void Start() => Main();
     public virtual void Update() {
-        RaycastHit bu1;
+        RaycastHit hit;
         var ray = new Ray(transform.position, -Vector3.up);
         // Pushes up every frame while the ground below is within one unit, so the lift depends on
         // frame rate.
-        if (Physics.Raycast(ray, out bu1)) if (bu1.distance <= 1) rb.AddForce(180 * Vector3.up);
+        if (Physics.Raycast(ray, out hit)) if (hit.distance <= 1) rb.AddForce(180 * Vector3.up);
     }
     /// <summary>
     /// rb is filled here; Unity does not call Main itself, so Start calls it.
