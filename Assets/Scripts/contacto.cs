@@ -30,7 +30,7 @@ public class contacto : MonoBehaviour
 
 	private int fraction;
 
-	private int tth;
+	private int hits;
 
 	public int piz;
 
@@ -237,8 +237,8 @@ public class contacto : MonoBehaviour
 			// state.
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(caca);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "cactus")
 		{
@@ -264,8 +264,8 @@ public class contacto : MonoBehaviour
 			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(bika);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "cactuse")
 		{
@@ -277,8 +277,8 @@ public class contacto : MonoBehaviour
 			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(caca);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "woodstlb")
 		{
@@ -300,8 +300,8 @@ public class contacto : MonoBehaviour
 			s = UnityEngine.Random.Range(1f, 20f);
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(woodcrsh);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		// This block has no spark effect, only debris and sound.
 		if (other.gameObject.tag == "wood-stlb")
@@ -312,8 +312,8 @@ public class contacto : MonoBehaviour
 			GameObject.Instantiate(soroka, pos, Quaternion.Euler(rot));
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crshc);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "tree")
 		{
@@ -351,8 +351,8 @@ public class contacto : MonoBehaviour
 				Audio.PlayOneShot(woodcrsh);
 			}
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "skala")
 		{
@@ -376,8 +376,8 @@ public class contacto : MonoBehaviour
 				Audio.PlayOneShot(dze);
 			}
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "sarai")
 		{
@@ -398,10 +398,10 @@ public class contacto : MonoBehaviour
 			hinge = gray.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(tgp);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
-		// "zv" and "rklm" pickups count in piz rather than tth, and they replace the hit text with
+		// "zv" and "rklm" pickups count in piz rather than hits, and they replace the hit text with
 		// the bare piz value until the next smash writes "Hits - " again.
 		if (other.gameObject.tag == "zv")
 		{
@@ -460,8 +460,8 @@ public class contacto : MonoBehaviour
 			hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		// Same layout as "palm", but after the first piece the shared angle is moved to the X and
 		// Z axes.
@@ -488,8 +488,8 @@ public class contacto : MonoBehaviour
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(crsh);
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(suhh);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "biga")
 		{
@@ -501,8 +501,8 @@ public class contacto : MonoBehaviour
 			hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(bika);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "stklo")
 		{
@@ -520,8 +520,8 @@ public class contacto : MonoBehaviour
 				hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			}
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		if (other.gameObject.tag == "sgnb")
 		{
@@ -537,8 +537,8 @@ public class contacto : MonoBehaviour
 				hinge = iskra.GetComponent<EllipsoidParticleEmitter>();
 			}
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 		// Unlike "sgnb", this sign gives no sparks whatever the sprite shows.
 		if (other.gameObject.tag == "sgns")
@@ -550,8 +550,8 @@ public class contacto : MonoBehaviour
 			GameObject.Instantiate(sgnsb, new Vector3(other.transform.position.x, other.transform.position.y + 1, other.transform.position.z), Quaternion.Euler(rot));
 			if (LifeBeuteUI.sprite == spo)Audio.PlayOneShot(kuri);
 			GameObject.Destroy(other.gameObject);
-			tth++;
-			gh.text = "Hits - " + tth;
+			hits++;
+			gh.text = "Hits - " + hits;
 		}
 	}
 
@@ -562,7 +562,7 @@ public class contacto : MonoBehaviour
 	public virtual void Main()
 	{
 		tecn = 0;
-		tth = 0;
+		hits = 0;
 		hinge = zelp.GetComponent<EllipsoidParticleEmitter>();
 	}
 }
