@@ -1,6 +1,5 @@
 // Stands in for Unity: scene objects, components, scripts and the engine's loop (load, frames,
 // coroutines, messages). It is not the engine; it holds only what the game's scripts and the host call.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
